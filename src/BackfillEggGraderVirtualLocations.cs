@@ -1,0 +1,12 @@
+namespace Migrations.SqlServer.Data.Migrations
+{
+    using Microsoft.EntityFrameworkCore.Infrastructure;
+    using Microsoft.EntityFrameworkCore.Migrations;
+    using Shared.Data.DbContexts;
+
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20251006154149_BackfillEggGraderVirtualLocations")]
+    public partial class BackfillEggGraderVirtualLocations : Migration
+    {
+    }
+}
