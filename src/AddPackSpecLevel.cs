@@ -13,5 +13,14 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250603141220_AddPackSpecLevel")]
     public partial class AddPackSpecLevel : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(name: "Level", table: "PackSpecs", defaultValue: 0);
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(name: "Level", table: "PackSpecs");
+        }
     }
 }

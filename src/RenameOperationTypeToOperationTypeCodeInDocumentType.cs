@@ -15,5 +15,15 @@ namespace Migrations.SqlServer.Data.Migrations
         public RenameOperationTypeToOperationTypeCodeInDocumentType()
         {
         }
+
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(name: "OperationType", table: "DocumentTypes", newName: "OperationTypeCode");
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(name: "OperationTypeCode", table: "DocumentTypes", newName: "OperationType");
+        }
     }
 }

@@ -13,5 +13,14 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250506111018_UpdateProductsStockTrackingType")]
     public partial class UpdateProductsStockTrackingType : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.Sql($"UPDATE [Products] SET [StockTrackingType] = {(int)StockTrackingType.Quantity} WHERE [StockTrackingType] = {(int)StockTrackingType.None}");
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.Sql($"UPDATE [Products] SET [StockTrackingType] = {(int)StockTrackingType.None}");
+        }
     }
 }
