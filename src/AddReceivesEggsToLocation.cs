@@ -10,10 +10,6 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20251006100000_AddReceivesEggsToLocation")]
     public partial class AddReceivesEggsToLocation : Migration
     {
-        public AddReceivesEggsToLocation()
-        {
-        }
-
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.AddColumn<bool>(name: "ReceivesEggs", table: "Locations", defaultValue: false);

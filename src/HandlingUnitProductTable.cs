@@ -13,10 +13,6 @@ namespace Migrations.SqlServer.Data.Migrations;
 [Migration("20250520120000_HandlingUnitProductTable")]
 public partial class HandlingUnitProductTable : Migration
 {
-    public HandlingUnitProductTable()
-    {
-    }
-
     protected override void Up(MigrationBuilder migrationBuilder)
     {
         migrationBuilder.CreateTable(name: "HandlingUnitProducts", columns: table => new

@@ -13,9 +13,6 @@ namespace Migrations.SqlServer.Data.Migrations;
 [Migration("20251002113153_MigrateCustomerAddressFieldsToCustomerAddressTable")]
 public partial class MigrateCustomerAddressFieldsToCustomerAddressTable : Migration {
 
-	public MigrateCustomerAddressFieldsToCustomerAddressTable() {
-	}
-
 	protected override void Up(MigrationBuilder migrationBuilder) {
 		migrationBuilder.Sql(@"
 			INSERT INTO [CustomerAddresses] ([Id], [CustomerId], [Street], [City], [PostalCode])

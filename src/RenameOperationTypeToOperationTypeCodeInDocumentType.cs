@@ -12,10 +12,6 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250616171500_RenameOperationTypeToOperationTypeCodeInDocumentType")]
     public partial class RenameOperationTypeToOperationTypeCodeInDocumentType : Migration
     {
-        public RenameOperationTypeToOperationTypeCodeInDocumentType()
-        {
-        }
-
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.RenameColumn(name: "OperationType", table: "DocumentTypes", newName: "OperationTypeCode");
