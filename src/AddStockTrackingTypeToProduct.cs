@@ -8,7 +8,7 @@ namespace Migrations.SqlServer.Data.Migrations;
 
 [DbContext(typeof(AppDbContext))]
 [Migration("20250505120000_AddStockTrackingTypeToProduct")]
-public partial class AddStockTrackingTypeToProduct : global::Microsoft.EntityFrameworkCore.Migrations.Migration
+public partial class AddStockTrackingTypeToProduct : Migration
 {
     protected override void Up(MigrationBuilder migrationBuilder)
     {
